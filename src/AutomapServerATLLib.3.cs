@@ -109,6 +109,15 @@ namespace AutomapServerATLLib
 		public virtual extern int GetNumPlugins([In] int ePluginType);
 		[DispId(9)]
 		public virtual extern void UnwrapPlugins([In] int ePluginType);
+		public virtual extern void add_PluginWrapProgress(_IPluginManagerATLEvents_PluginWrapProgressEventHandler value);
+		public virtual extern void remove_PluginWrapProgress(_IPluginManagerATLEvents_PluginWrapProgressEventHandler value);
+		public virtual extern void add_PluginWrapCompleted(_IPluginManagerATLEvents_PluginWrapCompletedEventHandler value);
+		public virtual extern void remove_PluginWrapCompleted(_IPluginManagerATLEvents_PluginWrapCompletedEventHandler value);
+	}
+
+	[ComImport, Guid("A0F87C66-A70C-4294-99AE-9AD9493F3629"), CoClass(typeof(PluginManagerATLClass))]
+	public interface PluginManagerATL : IPluginManagerATL, _IPluginManagerATLEvents_Event
+	{
 	}
 
 	/// <summary>

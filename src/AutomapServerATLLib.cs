@@ -4,11 +4,9 @@ using ComTypes = System.Runtime.InteropServices.ComTypes;
 namespace AutomapServerATLLib
 {
     /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAutomapPluginATLEvents_EventProgressEventHandler(int QueryIndex, int TotalSize, int Position);
     /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAutomapPluginATLEvents_EventCompletedEventHandler([In] int pResult);
     /// <summary>Interface declaration</summary>
@@ -39,6 +37,7 @@ namespace AutomapServerATLLib
     /// <summary>Defines the Event interface used to connect via the events interface</summary>
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
+    [ComEventInterface(typeof(_IAutomapPluginATLEvents), typeof(_IAutomapPluginATLEvents_EventProvider))]
     public interface _IAutomapPluginATLEvents_Event
     {
     }
@@ -78,20 +77,6 @@ namespace AutomapServerATLLib
             // Only suppresses finalization; nothing is released here.
             GC.SuppressFinalize(this);
         }
-    }
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IPluginManagerATLEvents_PluginWrapProgressEventHandler(int QueryIndex, string QueryType);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IPluginManagerATLEvents_PluginWrapCompletedEventHandler([In] int pResult);
-    /// <summary>Interface declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [Guid("61F421D9-B7D4-4251-A76B-1C7099E9E84E")]
-    public interface _IPluginManagerATLEvents
-    {
     }
 
     /// <summary>Define the structure _IPluginManagerATLEvents_SinkHelper that will help handle events.</summary>
@@ -149,6 +134,7 @@ namespace AutomapServerATLLib
     /// <summary>Defines the Event interface used to connect via the events interface</summary>
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
+    [ComEventInterface(typeof(_IPluginManagerATLEvents), typeof(_IPluginManagerATLEvents_EventProvider))]
     public interface _IPluginManagerATLEvents_Event
     {
         /// <summary>Add an event delegate to the IPluginManagerATLEvents_PluginWrapProgressDelegate</summary>
@@ -363,31 +349,24 @@ namespace AutomapServerATLLib
         }
     }
     /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAutomapClientATLEvents_EventEditMappingRetrievedEventHandler([In] int QueryIndex, [In] string FolderPath, [In] string MappingName);
     /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAutomapClientATLEvents_EventThreadCompletedEventHandler([In] int EventObjectType);
     /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAutomapClientATLEvents_EventDataRetrievedEventHandler([In] int QueryIndex, [In] int QueryResult);
     /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAutomapClientATLEvents_EventShowMessageEventHandler([In] string bstrGUID, [In] int pQueryResult);
     /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAutomapClientATLEvents_EventMappingListRetrievedEventHandler([In] int QueryIndex);
     /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAutomapClientATLEvents_EventFileAccessCompletedEventHandler([In] int QueryIndex, [In] int ObjectType, [In] string CompletePath, [In] int QueryResult);
     /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAutomapClientATLEvents_EventPluginListRetrievedEventHandler([In] int QueryIndex);
     /// <summary>Interface declaration</summary>
@@ -418,6 +397,7 @@ namespace AutomapServerATLLib
     /// <summary>Defines the Event interface used to connect via the events interface</summary>
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
+    [ComEventInterface(typeof(_IAutomapClientATLEvents), typeof(_IAutomapClientATLEvents_EventProvider))]
     public interface _IAutomapClientATLEvents_Event
     {
     }
@@ -459,16 +439,6 @@ namespace AutomapServerATLLib
             GC.SuppressFinalize(this);
         }
     }
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapEnumeratorEvents_ListChangedEventHandler();
-    /// <summary>Interface declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [Guid("0A149AD7-D706-49C9-8142-5CBC01B3606D")]
-    public interface _IAutomapEnumeratorEvents
-    {
-    }
 
     /// <summary>Define the structure _IAutomapEnumeratorEvents_SinkHelper that will help handle events.</summary>
     [ClassInterface(ClassInterfaceType.None)]
@@ -507,6 +477,7 @@ namespace AutomapServerATLLib
     /// <summary>Defines the Event interface used to connect via the events interface</summary>
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
+    [ComEventInterface(typeof(_IAutomapEnumeratorEvents), typeof(_IAutomapEnumeratorEvents_EventProvider))]
     public interface _IAutomapEnumeratorEvents_Event
     {
         /// <summary>Add an event delegate to the IAutomapEnumeratorEvents_ListChangedDelegate</summary>
@@ -622,59 +593,6 @@ namespace AutomapServerATLLib
         {
             GC.SuppressFinalize(this);
         }
-    }
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_ShowEditMappingEventHandler();
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_HideEditMappingEventHandler();
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_GlobalNotificationEventHandler([In] int NotificationCode, [In] string ObjectModelName, [In] string FileName, [In] string NewName);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_PreferenceChangedEventHandler([In] int What, [In] int Data1);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_EditMappingParameterListChangedEventHandler([In] object pParameterList);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_EditMappingParameterSelectionChangedEventHandler([In] int pParameter);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_ShowEditToolbarEventHandler([In] int EventObjectType);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_PageChangedEventHandler([In] int One, [In] int Other);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_EditMappingParameterChangedEventHandler([In] int KeyCode, [In] string Value);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_ShowMainWindowEventHandler([In] int NeedSave);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_HUDSizeChangedEventHandler([In] int Width, [In] int Height);
-    /// <summary>Delegate declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    [ComVisible(false)]
-    public delegate void _IAutomapServerATLEvents_ShowEditPanelEventHandler([In] int EventObjectType, [In] int EventSubtctype);
-    /// <summary>Interface declaration</summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
-    public interface _IAutomapServerATLEvents
-    {
     }
 
     /// <summary>Define the structure _IAutomapServerATLEvents_SinkHelper that will help handle events.</summary>
@@ -837,5 +755,25 @@ namespace AutomapServerATLLib
             this.m_ShowEditPanelDelegate = null;
         }
 
+    }
+
+    /// <summary>Defines the Event interface used to connect via the events interface</summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_IAutomapServerATLEvents), typeof(_IAutomapServerATLEvents_EventProvider))]
+    public interface _IAutomapServerATLEvents_Event
+    {
+        event _IAutomapServerATLEvents_ShowEditMappingEventHandler ShowEditMapping;
+        event _IAutomapServerATLEvents_HideEditMappingEventHandler HideEditMapping;
+        event _IAutomapServerATLEvents_GlobalNotificationEventHandler GlobalNotification;
+        event _IAutomapServerATLEvents_PreferenceChangedEventHandler PreferenceChanged;
+        event _IAutomapServerATLEvents_EditMappingParameterListChangedEventHandler EditMappingParameterListChanged;
+        event _IAutomapServerATLEvents_EditMappingParameterSelectionChangedEventHandler EditMappingParameterSelectionChanged;
+        event _IAutomapServerATLEvents_ShowEditToolbarEventHandler ShowEditToolbar;
+        event _IAutomapServerATLEvents_PageChangedEventHandler PageChanged;
+        event _IAutomapServerATLEvents_EditMappingParameterChangedEventHandler EditMappingParameterChanged;
+        event _IAutomapServerATLEvents_ShowMainWindowEventHandler ShowMainWindow;
+        event _IAutomapServerATLEvents_HUDSizeChangedEventHandler HUDSizeChanged;
+        event _IAutomapServerATLEvents_ShowEditPanelEventHandler ShowEditPanel;
     }
 }

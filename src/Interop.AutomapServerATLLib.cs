@@ -35,6 +35,19 @@ namespace AutomapServerATLLib
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(3)]
         public virtual extern void SetListChanged();
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_ListChanged(global::AutomapServerATLLib._IAutomapEnumeratorEvents_ListChangedEventHandler value);
+
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ListChanged(global::AutomapServerATLLib._IAutomapEnumeratorEvents_ListChangedEventHandler value);
+    }
+
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("CBB7B4D4-C7EB-44A1-BEDF-A1BA381B2D42")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::AutomapServerATLLib.AutomapEnumeratorClass))]
+    public interface AutomapEnumerator : global::AutomapServerATLLib.IAutomapEnumerator, global::AutomapServerATLLib._IAutomapEnumeratorEvents_Event
+    {
     }
 
     /// <summary>
@@ -85,6 +98,13 @@ namespace AutomapServerATLLib
         public virtual extern void SetSelection([global::System.Runtime.InteropServices.In] int portId);
     }
 
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("E19E9DD0-BDCF-4717-B772-68EE7F1DEE8F")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::AutomapServerATLLib.AutomapMIDIPortEnumeratorClass))]
+    public interface AutomapMIDIPortEnumerator : global::AutomapServerATLLib.IAutomapMIDIPortEnumerator
+    {
+    }
+
     /// <summary>
     /// This is a read-only view of one mapping. Every member is a getter.
     /// </summary>
@@ -129,6 +149,13 @@ namespace AutomapServerATLLib
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(7)]
         public virtual extern int GetNumParameters();
+    }
+
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("847B7F49-E873-4337-9664-041D3305E67B")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::AutomapServerATLLib.AutomapMappingClass))]
+    public interface AutomapMapping : global::AutomapServerATLLib.IAutomapMapping
+    {
     }
 
     [global::System.Runtime.InteropServices.ComImportAttribute()]
@@ -178,6 +205,13 @@ namespace AutomapServerATLLib
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(7)]
         public virtual extern int GetIndex();
+    }
+
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("AAD91A96-7AFB-40B9-B042-05CFD174493F")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::AutomapServerATLLib.AutomapPluginATLClass))]
+    public interface AutomapPluginATL : global::AutomapServerATLLib.IAutomapPluginATL, global::AutomapServerATLLib._IAutomapPluginATLEvents_Event
+    {
     }
 
     [global::System.Runtime.InteropServices.ComImportAttribute()]
@@ -323,6 +357,26 @@ namespace AutomapServerATLLib
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(25)]
         public virtual extern void SetFrontProcessInfo([global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string name);
+
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_ShowEditMappingEventHandler ShowEditMapping;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_HideEditMappingEventHandler HideEditMapping;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_GlobalNotificationEventHandler GlobalNotification;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_PreferenceChangedEventHandler PreferenceChanged;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_EditMappingParameterListChangedEventHandler EditMappingParameterListChanged;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_EditMappingParameterSelectionChangedEventHandler EditMappingParameterSelectionChanged;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_ShowEditToolbarEventHandler ShowEditToolbar;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_PageChangedEventHandler PageChanged;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_EditMappingParameterChangedEventHandler EditMappingParameterChanged;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_ShowMainWindowEventHandler ShowMainWindow;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_HUDSizeChangedEventHandler HUDSizeChanged;
+        public virtual extern event global::AutomapServerATLLib._IAutomapServerATLEvents_ShowEditPanelEventHandler ShowEditPanel;
+    }
+
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("9F871253-A170-404A-BAA0-76BF6B06E64C")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::AutomapServerATLLib.AutomapServerATLClass))]
+    public interface AutomapServerATL : global::AutomapServerATLLib.IAutomapServerATL, global::AutomapServerATLLib._IAutomapServerATLEvents_Event
+    {
     }
 
     /// <summary>
@@ -343,6 +397,13 @@ namespace AutomapServerATLLib
         [global::System.Runtime.InteropServices.DispIdAttribute(2)]
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         public virtual extern string GetString([global::System.Runtime.InteropServices.In] int nIndex);
+    }
+
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("C9CFB5D7-ED03-42BA-BC20-1E9826DC160B")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(global::AutomapServerATLLib.AutomapStringEnumeratorClass))]
+    public interface AutomapStringEnumerator : global::AutomapServerATLLib.IAutomapStringEnumerator
+    {
     }
 
     /// <summary>

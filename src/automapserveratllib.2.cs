@@ -788,14 +788,26 @@ namespace AutomapServerATLLib
         }
 
         /// <summary>
-        /// Calls Finalize directly, then tells the GC not to call it again, so that cleanup runs
-        /// once per instance.
+        /// Only suppresses finalization. Advised sinks and the held connection point are released
+        /// only by removing their handlers.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
+    }
+
+    /// <summary>
+    /// The outgoing interface has no methods, so a sink receives no calls.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden), Guid("F2A5316E-5353-4C7A-BB2B-5918310AB318")]
+    public interface _IAutomapClientEnumeratorEvents
+    {
+    }
+
+    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false), ComEventInterface(typeof(_IAutomapClientEnumeratorEvents), typeof(_IAutomapClientEnumeratorEvents_EventProvider))]
+    public interface _IAutomapClientEnumeratorEvents_Event
+    {
     }
 
     /// <summary>
@@ -849,13 +861,25 @@ namespace AutomapServerATLLib
         }
 
         /// <summary>
-        /// Runs Finalize once, then suppresses the GC's own call.
+        /// Only suppresses finalization; nothing is released here.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
+    }
+
+    /// <summary>
+    /// The outgoing interface has no methods, so a sink receives no calls.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FHidden), Guid("F6B093D4-FB26-4EB6-9399-2A1320216F96")]
+    public interface _IAutomapMappingEnumeratorEvents
+    {
+    }
+
+    [TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false), ComEventInterface(typeof(_IAutomapMappingEnumeratorEvents), typeof(_IAutomapMappingEnumeratorEvents_EventProvider))]
+    public interface _IAutomapMappingEnumeratorEvents_Event
+    {
     }
 
     /// <summary>
@@ -905,11 +929,10 @@ namespace AutomapServerATLLib
         }
 
         /// <summary>
-        /// Runs Finalize once, then suppresses the GC's own call.
+        /// Only suppresses finalization; nothing is released here.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -947,6 +970,11 @@ namespace AutomapServerATLLib
         public virtual extern int IsConnected();
     }
 
+    [ComImport, Guid("E21B8425-AD38-47CD-8309-DDA547BAD874"), CoClass(typeof(AutomapClientATLClass))]
+    public interface AutomapClientATL : IAutomapClientATL, _IAutomapClientATLEvents_Event
+    {
+    }
+
     /// <summary>
     /// The Guid is the COM class ID used to create the device object. This class exposes no events.
     /// </summary>
@@ -973,5 +1001,10 @@ namespace AutomapServerATLLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
         public virtual extern void ShowSetup();
+    }
+
+    [ComImport, Guid("4CEC16F3-4ED6-4E81-B879-118166CFCC07"), CoClass(typeof(AutomapDeviceATLClass))]
+    public interface AutomapDeviceATL : IAutomapDeviceATL
+    {
     }
 }
