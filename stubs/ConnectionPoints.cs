@@ -59,7 +59,8 @@ namespace ServerStandIn
 
     // A connection point that is a real COM object: a block whose first word points to a vtable
     // of IUnknown and IConnectionPoint, built from the delegates below. The providers release it
-    // with Marshal.ReleaseComObject, which needs a runtime callable wrapper.
+    // with Marshal.ReleaseComObject, which needs a runtime callable wrapper. The block is never
+    // freed, since a wrapper may outlive this object.
     class ConnectionPoint
     {
         const int S_OK = 0, E_NOTIMPL = unchecked((int)0x80004001), E_NOINTERFACE = unchecked((int)0x80004002), CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);

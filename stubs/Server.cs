@@ -51,8 +51,8 @@ namespace ServerStandIn
                     case "client": clients.Add(new Client(f[1], f[2], f[3], int.Parse(f[4]))); break;
                     case "mapping": mappings.Add(new Mapping(f[1], f[2], f[3], int.Parse(f[4]), f[5], f[6], List(f[7]))); break;
                     case "plugin":
-                        var list = plugins[(PluginType)Enum.Parse(typeof(PluginType), f[1])].Items;
-                        list.Add(new Plugin((PluginType)Enum.Parse(typeof(PluginType), f[1]), f[2], f[3], int.Parse(f[4]), int.Parse(f[5]), list));
+                        var type = (PluginType)Enum.Parse(typeof(PluginType), f[1]);
+                        plugins[type].Items.Add(new Plugin(type, f[2], f[3], int.Parse(f[4]), int.Parse(f[5]), plugins[type].Items));
                         break;
                     case "port": (f[1] == "out" ? outPorts : inPorts).Ports.Add(new KeyValuePair<string, int>(f[2], int.Parse(f[3]))); break;
                     case "edittype": editTypes.Add(f[1]); break;
