@@ -86,8 +86,8 @@ namespace ServerStandIn
             vtable = new Delegate[]
             {
                 new QueryInterfaceMethod(QueryInterface), count, count,
-                new GetInterfaceMethod(GetConnectionInterface), new GetPointerMethod(GetConnectionPointContainer),
-                new AdviseMethod(Advise), new UnadviseMethod(Unadvise), new GetPointerMethod(EnumConnections)
+                new GetInterfaceMethod(GetConnectionInterface), new GetPointerMethod(NotImplemented),
+                new AdviseMethod(Advise), new UnadviseMethod(Unadvise), new GetPointerMethod(NotImplemented)
             };
             block = Marshal.AllocHGlobal(IntPtr.Size * (vtable.Length + 1));
             Marshal.WriteIntPtr(block, block + IntPtr.Size);
@@ -131,7 +131,8 @@ namespace ServerStandIn
             return S_OK;
         }
 
-        int GetConnectionPointContainer(IntPtr self, out IntPtr result)
+        // GetConnectionPointContainer and EnumConnections: no provider calls them.
+        int NotImplemented(IntPtr self, out IntPtr result)
         {
             result = IntPtr.Zero;
             return E_NOTIMPL;
@@ -147,12 +148,6 @@ namespace ServerStandIn
         int Unadvise(IntPtr self, int cookie)
         {
             return sinks.Remove(cookie) ? S_OK : CONNECT_E_NOCONNECTION;
-        }
-
-        int EnumConnections(IntPtr self, out IntPtr result)
-        {
-            result = IntPtr.Zero;
-            return E_NOTIMPL;
         }
     }
 }

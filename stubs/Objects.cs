@@ -7,12 +7,7 @@ namespace ServerStandIn
 {
     public class Enumerator : ConnectionPointContainer, AutomapEnumerator
     {
-        public readonly List<object> Items;
-
-        public Enumerator(List<object> items)
-        {
-            Items = items;
-        }
+        public readonly List<object> Items = new List<object>();
 
         public int GetCount() { return Items.Count; }
         public object GetItem(int nIndex) { return Items[nIndex]; }

@@ -13,9 +13,8 @@ namespace ServerStandIn
     {
         public readonly List<string> Calls = new List<string>();
 
-        readonly List<object> devices = new List<object>(), clients = new List<object>(), mappings = new List<object>();
         readonly Dictionary<PluginType, Enumerator> plugins = new Dictionary<PluginType, Enumerator>();
-        readonly Enumerator deviceEnumerator, clientEnumerator, mappingEnumerator;
+        readonly Enumerator devices = new Enumerator(), clients = new Enumerator(), mappings = new Enumerator();
         readonly MIDIPortEnumerator inPorts = new MIDIPortEnumerator(), outPorts = new MIDIPortEnumerator();
         readonly List<string> editTypes = new List<string>();
         readonly Dictionary<int, KeyValuePair<int, string>> preferences = new Dictionary<int, KeyValuePair<int, string>>();
@@ -26,11 +25,8 @@ namespace ServerStandIn
 
         public Server()
         {
-            deviceEnumerator = new Enumerator(devices);
-            clientEnumerator = new Enumerator(clients);
-            mappingEnumerator = new Enumerator(mappings);
             foreach (PluginType type in Enum.GetValues(typeof(PluginType)))
-                plugins[type] = new Enumerator(new List<object>());
+                plugins[type] = new Enumerator();
             pluginManager = new PluginManager(plugins);
         }
 
@@ -47,9 +43,9 @@ namespace ServerStandIn
                 {
                     case "version": version = f[1]; break;
                     case "copyright": copyright = f[1]; break;
-                    case "device": devices.Add(new Device(f[1], f[2], f[3], int.Parse(f[4]), List(f[5]), Calls)); break;
-                    case "client": clients.Add(new Client(f[1], f[2], f[3], int.Parse(f[4]))); break;
-                    case "mapping": mappings.Add(new Mapping(f[1], f[2], f[3], int.Parse(f[4]), f[5], f[6], List(f[7]))); break;
+                    case "device": devices.Items.Add(new Device(f[1], f[2], f[3], int.Parse(f[4]), List(f[5]), Calls)); break;
+                    case "client": clients.Items.Add(new Client(f[1], f[2], f[3], int.Parse(f[4]))); break;
+                    case "mapping": mappings.Items.Add(new Mapping(f[1], f[2], f[3], int.Parse(f[4]), f[5], f[6], List(f[7]))); break;
                     case "plugin":
                         var type = (PluginType)Enum.Parse(typeof(PluginType), f[1]);
                         plugins[type].Items.Add(new Plugin(type, f[2], f[3], int.Parse(f[4]), int.Parse(f[5]), plugins[type].Items));
@@ -68,9 +64,9 @@ namespace ServerStandIn
 
         public void StopServer()
         {
-            devices.Clear();
-            clients.Clear();
-            mappings.Clear();
+            devices.Items.Clear();
+            clients.Items.Clear();
+            mappings.Items.Clear();
             foreach (Enumerator enumerator in plugins.Values)
                 enumerator.Items.Clear();
             inPorts.Ports.Clear();
@@ -82,9 +78,9 @@ namespace ServerStandIn
 
         public string GetVersionString() { return version; }
         public string GetCopyrightString() { return copyright; }
-        public object GetDeviceEnumerator() { return deviceEnumerator; }
-        public object GetClientEnumerator() { return clientEnumerator; }
-        public object GetMappingEnumerator() { return mappingEnumerator; }
+        public object GetDeviceEnumerator() { return devices; }
+        public object GetClientEnumerator() { return clients; }
+        public object GetMappingEnumerator() { return mappings; }
         public object GetPluginEnumerator(int ePlugType) { return plugins[(PluginType)ePlugType]; }
         public object GetPluginManager() { return pluginManager; }
         public object GetMIDIPortEnumerator(int IsOut) { return IsOut != 0 ? outPorts : inPorts; }
