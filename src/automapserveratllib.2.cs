@@ -788,11 +788,24 @@ namespace AutomapServerATLLib
         }
 
         /// <summary>
-        /// Only suppresses finalization. Advised sinks and the held connection point are released
-        /// only by removing their handlers.
+        /// Unadvises every helper still listed and releases the connection point, as the last
+        /// remove would, then tells the GC not to finalize this instance.
         /// </summary>
         public void Dispose()
         {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_IAutomapServerATLEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
     }

@@ -38,6 +38,15 @@ namespace ServerStandIn
             return (T)provider;
         }
 
+        // The runtime's part of a client's final release of this object: it disposes the providers
+        // that it made for it, and a later add makes new ones.
+        public void ReleaseProviders()
+        {
+            foreach (IDisposable provider in providers.Values)
+                provider.Dispose();
+            providers.Clear();
+        }
+
         // Calls a method of the source interface T on every sink advised on T's connection point.
         public void Raise<T>(Action<T> call)
         {

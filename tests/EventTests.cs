@@ -77,6 +77,12 @@ public class EventTests
         server.ShowEditPanel -= showEditPanel;
         RaiseAll();
         Assert.Single(calls);
+
+        server.PageChanged += pageChanged;
+        server.ShowEditPanel += showEditPanel;
+        standIn.ReleaseProviders();
+        RaiseAll();
+        Assert.Single(calls);
     }
 
     [Fact]
@@ -90,6 +96,11 @@ public class EventTests
         devices.remove_ListChanged(changed);
         devices.SetListChanged();
         Assert.Equal(new[] { "ListChanged" }, calls);
+
+        devices.add_ListChanged(changed);
+        ((Enumerator)devices).ReleaseProviders();
+        devices.SetListChanged();
+        Assert.Single(calls);
     }
 
     [Fact]

@@ -115,6 +115,9 @@ public class ServerTests
         manager.StartWrapPlugins((int)PluginType.PluginTypeVST);
         manager.CancelWrapPlugins();
         Assert.Equal(new[] { "0 Echo", "1 Reverb", "PluginWrapStatusCompleted", "PluginWrapStatusCancelled" }, events);
+        ((PluginManager)manager).ReleaseProviders();
+        manager.StartWrapPlugins((int)PluginType.PluginTypeVST);
+        Assert.Equal(4, events.Count);
 
         var vst = (AutomapEnumerator)server.GetPluginEnumerator((int)PluginType.PluginTypeVST);
         int changes = 0;
