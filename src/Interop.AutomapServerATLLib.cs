@@ -4,7 +4,7 @@ namespace AutomapServerATLLib
 {
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("975C304C-6925-4EFA-A6F4-C49B5790D78A")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("AutomapServerATLLib._IAutomapEnumeratorEvents\0\0")]
     public partial class AutomapEnumeratorClass : global::AutomapServerATLLib.IAutomapEnumerator, global::AutomapServerATLLib.AutomapEnumerator, global::AutomapServerATLLib._IAutomapEnumeratorEvents_Event
@@ -51,13 +51,13 @@ namespace AutomapServerATLLib
     }
 
     /// <summary>
-    /// TypeLibType 2 marks the coclass as creatable. Because ClassInterfaceType is None, no class
+    /// FCanCreate marks the coclass as creatable. Because ClassInterfaceType is None, no class
     /// interface is generated, and callers reach the members only through the interfaces listed
     /// below.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("2E3A2142-46C8-401E-8844-2231B92AC023")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AutomapMIDIPortEnumeratorClass : global::AutomapServerATLLib.IAutomapMIDIPortEnumerator, global::AutomapServerATLLib.AutomapMIDIPortEnumerator
     {
@@ -110,7 +110,7 @@ namespace AutomapServerATLLib
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("AF3EF2F2-9E95-4582-BD88-899F5B64CEDB")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AutomapMappingClass : global::AutomapServerATLLib.IAutomapMapping, global::AutomapServerATLLib.AutomapMapping
     {
@@ -160,7 +160,7 @@ namespace AutomapServerATLLib
 
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("763AAC9C-0561-4B86-AD2A-AFFA26D724D8")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("AutomapServerATLLib._IAutomapPluginATLEvents\0\0")]
     public partial class AutomapPluginATLClass : global::AutomapServerATLLib.IAutomapPluginATL, global::AutomapServerATLLib.AutomapPluginATL, global::AutomapServerATLLib._IAutomapPluginATLEvents_Event
@@ -216,7 +216,7 @@ namespace AutomapServerATLLib
 
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("72BC6FF4-0468-451D-A019-D21AE47B8554")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("AutomapServerATLLib._IAutomapServerATLEvents\0\0")]
     public partial class AutomapServerATLClass : global::AutomapServerATLLib.IAutomapServerATL, global::AutomapServerATLLib.AutomapServerATL, global::AutomapServerATLLib._IAutomapServerATLEvents_Event
@@ -385,7 +385,7 @@ namespace AutomapServerATLLib
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("40E436C2-90B7-4D9A-B287-46F49A17CBF4")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class AutomapStringEnumeratorClass : global::AutomapServerATLLib.IAutomapStringEnumerator, global::AutomapServerATLLib.AutomapStringEnumerator
     {
@@ -407,12 +407,12 @@ namespace AutomapServerATLLib
     }
 
     /// <summary>
-    /// TypeLibType 4288 is Dispatchable, Dual and NonExtensible. As a dual interface, its member
+    /// The interface is dual, non-extensible and dispatchable. As a dual interface, its member
     /// order must match the native vtable exactly, so do not reorder, insert or remove members.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("E21B8425-AD38-47CD-8309-DDA547BAD874")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAutomapClientATL
     {
         /// <summary>
@@ -441,7 +441,7 @@ namespace AutomapServerATLLib
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("4CEC16F3-4ED6-4E81-B879-118166CFCC07")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAutomapDeviceATL
     {
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
@@ -472,7 +472,7 @@ namespace AutomapServerATLLib
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("CBB7B4D4-C7EB-44A1-BEDF-A1BA381B2D42")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAutomapEnumerator
     {
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
@@ -495,7 +495,7 @@ namespace AutomapServerATLLib
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("E19E9DD0-BDCF-4717-B772-68EE7F1DEE8F")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAutomapMIDIPortEnumerator
     {
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
@@ -521,7 +521,7 @@ namespace AutomapServerATLLib
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("847B7F49-E873-4337-9664-041D3305E67B")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAutomapMapping
     {
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
@@ -557,7 +557,7 @@ namespace AutomapServerATLLib
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("AAD91A96-7AFB-40B9-B042-05CFD174493F")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IAutomapPluginATL
     {
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
