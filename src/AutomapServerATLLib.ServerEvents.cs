@@ -41,7 +41,7 @@ namespace AutomapServerATLLib
             // If the container does not support this interface, the call fails and
             // m_ConnectionPoint stays null.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref gIID, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             // The list is created only after the lookup, so a failed lookup leaves the previous
             // list value unchanged.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -60,7 +60,7 @@ namespace AutomapServerATLLib
                 // helper list and the connection point change under one lock.
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     // A null connection point means either no subscription has been made yet or
                     // the last one has been removed, and both cases need a new lookup.
@@ -73,13 +73,12 @@ namespace AutomapServerATLLib
                     helper = new _IAutomapServerATLEvents_SinkHelper();
                     // Advise can throw. The helper is added to the list only after this call
                     // succeeds, so a failed Advise leaves no helper behind.
-                    this.m_ConnectionPoint.Advise(helper, out num);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
                     // The cookie is the only handle Unadvise accepts, so it must be stored before
                     // the helper goes into the list.
-                    helper.m_dwCookie = num;
-                    // Combining with the still-null field just yields value, so the helper holds
-                    // exactly this one handler.
-                    helper.m_ShowEditMappingDelegate = (_IAutomapServerATLEvents_ShowEditMappingEventHandler)Delegate.Combine(helper.m_ShowEditMappingDelegate, value);
+                    helper.m_dwCookie = cookie;
+                    // The helper holds exactly this one handler.
+                    helper.m_ShowEditMappingDelegate = value;
                     // The list order is the subscription order, and remove scans it from the
                     // front.
                     this.m_aEventSinkHelpers.Add(helper);
@@ -151,7 +150,7 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
@@ -159,9 +158,9 @@ namespace AutomapServerATLLib
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
                     // If Advise throws, no helper is stored and m_ConnectionPoint stays as it was.
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_ShowEditPanelDelegate = (_IAutomapServerATLEvents_ShowEditPanelEventHandler)Delegate.Combine(helper.m_ShowEditPanelDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_ShowEditPanelDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -213,16 +212,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_ShowEditToolbarDelegate = (_IAutomapServerATLEvents_ShowEditToolbarEventHandler)Delegate.Combine(helper.m_ShowEditToolbarDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_ShowEditToolbarDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -271,16 +270,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_ShowMainWindowDelegate = (_IAutomapServerATLEvents_ShowMainWindowEventHandler)Delegate.Combine(helper.m_ShowMainWindowDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_ShowMainWindowDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -330,16 +329,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_HideEditMappingDelegate = (_IAutomapServerATLEvents_HideEditMappingEventHandler)Delegate.Combine(helper.m_HideEditMappingDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_HideEditMappingDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -389,16 +388,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_EditMappingParameterChangedDelegate = (_IAutomapServerATLEvents_EditMappingParameterChangedEventHandler)Delegate.Combine(helper.m_EditMappingParameterChangedDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_EditMappingParameterChangedDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -448,16 +447,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_EditMappingParameterListChangedDelegate = (_IAutomapServerATLEvents_EditMappingParameterListChangedEventHandler)Delegate.Combine(helper.m_EditMappingParameterListChangedDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_EditMappingParameterListChangedDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -505,16 +504,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_EditMappingParameterSelectionChangedDelegate = (_IAutomapServerATLEvents_EditMappingParameterSelectionChangedEventHandler)Delegate.Combine(helper.m_EditMappingParameterSelectionChangedDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_EditMappingParameterSelectionChangedDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -562,16 +561,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_GlobalNotificationDelegate = (_IAutomapServerATLEvents_GlobalNotificationEventHandler)Delegate.Combine(helper.m_GlobalNotificationDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_GlobalNotificationDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -619,16 +618,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_PreferenceChangedDelegate = (_IAutomapServerATLEvents_PreferenceChangedEventHandler)Delegate.Combine(helper.m_PreferenceChangedDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_PreferenceChangedDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -675,16 +674,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_HUDSizeChangedDelegate = (_IAutomapServerATLEvents_HUDSizeChangedEventHandler)Delegate.Combine(helper.m_HUDSizeChangedDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_HUDSizeChangedDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -731,16 +730,16 @@ namespace AutomapServerATLLib
             {
                 lock (this)
                 {
-                    int num;
+                    int cookie;
                     _IAutomapServerATLEvents_SinkHelper helper;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new _IAutomapServerATLEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
-                    helper.m_PageChangedDelegate = (_IAutomapServerATLEvents_PageChangedEventHandler)Delegate.Combine(helper.m_PageChangedDelegate, value);
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
+                    helper.m_PageChangedDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
             }
@@ -861,7 +860,7 @@ namespace AutomapServerATLLib
              });
             // If the lookup fails, m_ConnectionPoint stays null and no list is created.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref gIID, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -929,7 +928,7 @@ namespace AutomapServerATLLib
                 0xd4, 0x93, 0xb0, 0xf6, 0x26, 0xfb, 0xb6, 0x4e, 0x93, 0x99, 0x2a, 0x13, 0x20, 0x21, 0x6f, 150
              });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref gIID, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
