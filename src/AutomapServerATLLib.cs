@@ -93,11 +93,11 @@ namespace AutomapServerATLLib
         /// <summary>
         /// Forwards only when this sink holds a progress handler; otherwise the call is ignored.
         /// </summary>
-        public void PluginWrapProgress(int QueryIndex, string QueryType)
+        public void PluginWrapProgress(int nProgress, string PluginName)
         {
             if (this.m_PluginWrapProgressDelegate != null)
             {
-                this.m_PluginWrapProgressDelegate(QueryIndex, QueryType);
+                this.m_PluginWrapProgressDelegate(nProgress, PluginName);
             }
         }
 
@@ -109,11 +109,11 @@ namespace AutomapServerATLLib
         /// <summary>
         /// Forwards only when this sink holds a completion handler; otherwise the call is ignored.
         /// </summary>
-        public void PluginWrapCompleted(int pResult)
+        public void PluginWrapCompleted(int CompletionStatus)
         {
             if (this.m_PluginWrapCompletedDelegate != null)
             {
-                this.m_PluginWrapCompletedDelegate(pResult);
+                this.m_PluginWrapCompletedDelegate(CompletionStatus);
             }
         }
 
@@ -665,21 +665,21 @@ namespace AutomapServerATLLib
         /// </summary>
         public _IAutomapServerATLEvents_GlobalNotificationEventHandler m_GlobalNotificationDelegate;
 
-        public void GlobalNotification(int NotificationCode, string ObjectModelName, string FileName, string NewName)
+        public void GlobalNotification(int nType, string Label1, string Label2, string Label3)
         {
             if (this.m_GlobalNotificationDelegate != null)
             {
-                this.m_GlobalNotificationDelegate(NotificationCode, ObjectModelName, FileName, NewName);
+                this.m_GlobalNotificationDelegate(nType, Label1, Label2, Label3);
             }
         }
 
         public _IAutomapServerATLEvents_PreferenceChangedEventHandler m_PreferenceChangedDelegate;
 
-        public void PreferenceChanged(int What, int Data1)
+        public void PreferenceChanged(int PreferenceType, int PreferenceValue)
         {
             if (this.m_PreferenceChangedDelegate != null)
             {
-                this.m_PreferenceChangedDelegate(What, Data1);
+                this.m_PreferenceChangedDelegate(PreferenceType, PreferenceValue);
             }
         }
 
@@ -688,81 +688,81 @@ namespace AutomapServerATLLib
         /// <summary>
         /// The parameter list object is handed on as received.
         /// </summary>
-        public void EditMappingParameterListChanged(object pParameterList)
+        public void EditMappingParameterListChanged(object pIUnknown)
         {
             if (this.m_EditMappingParameterListChangedDelegate != null)
             {
-                this.m_EditMappingParameterListChangedDelegate(pParameterList);
+                this.m_EditMappingParameterListChangedDelegate(pIUnknown);
             }
         }
 
         public _IAutomapServerATLEvents_EditMappingParameterSelectionChangedEventHandler m_EditMappingParameterSelectionChangedDelegate;
 
-        public void EditMappingParameterSelectionChanged(int pParameter)
+        public void EditMappingParameterSelectionChanged(int nIndex)
         {
             if (this.m_EditMappingParameterSelectionChangedDelegate != null)
             {
-                this.m_EditMappingParameterSelectionChangedDelegate(pParameter);
+                this.m_EditMappingParameterSelectionChangedDelegate(nIndex);
             }
         }
 
         public _IAutomapServerATLEvents_ShowEditToolbarEventHandler m_ShowEditToolbarDelegate;
 
-        public void ShowEditToolbar(int EventObjectType)
+        public void ShowEditToolbar(int bShow)
         {
             if (this.m_ShowEditToolbarDelegate != null)
             {
-                this.m_ShowEditToolbarDelegate(EventObjectType);
+                this.m_ShowEditToolbarDelegate(bShow);
             }
         }
 
         public _IAutomapServerATLEvents_PageChangedEventHandler m_PageChangedDelegate;
 
-        public void PageChanged(int One, int Other)
+        public void PageChanged(int CurrentPage, int MaxPages)
         {
             if (this.m_PageChangedDelegate != null)
             {
-                this.m_PageChangedDelegate(One, Other);
+                this.m_PageChangedDelegate(CurrentPage, MaxPages);
             }
         }
 
         public _IAutomapServerATLEvents_EditMappingParameterChangedEventHandler m_EditMappingParameterChangedDelegate;
 
-        public void EditMappingParameterChanged(int KeyCode, string Value)
+        public void EditMappingParameterChanged(int nIndex, string sParamName)
         {
             if (this.m_EditMappingParameterChangedDelegate != null)
             {
-                this.m_EditMappingParameterChangedDelegate(KeyCode, Value);
+                this.m_EditMappingParameterChangedDelegate(nIndex, sParamName);
             }
         }
 
         public _IAutomapServerATLEvents_ShowMainWindowEventHandler m_ShowMainWindowDelegate;
 
-        public void ShowMainWindow(int NeedSave)
+        public void ShowMainWindow(int TabIndex)
         {
             if (this.m_ShowMainWindowDelegate != null)
             {
-                this.m_ShowMainWindowDelegate(NeedSave);
+                this.m_ShowMainWindowDelegate(TabIndex);
             }
         }
 
         public _IAutomapServerATLEvents_HUDSizeChangedEventHandler m_HUDSizeChangedDelegate;
 
-        public void HUDSizeChanged(int Width, int Height)
+        public void HUDSizeChanged(int nWidth, int nHeight)
         {
             if (this.m_HUDSizeChangedDelegate != null)
             {
-                this.m_HUDSizeChangedDelegate(Width, Height);
+                this.m_HUDSizeChangedDelegate(nWidth, nHeight);
             }
         }
 
         public _IAutomapServerATLEvents_ShowEditPanelEventHandler m_ShowEditPanelDelegate;
 
-        public void ShowEditPanel(int EventObjectType, int EventSubtctype)
+        public void ShowEditPanel(int bShow, int nTab)
         {
             if (this.m_ShowEditPanelDelegate != null)
             {
-                this.m_ShowEditPanelDelegate(EventObjectType, EventSubtctype);
+                this.m_ShowEditPanelDelegate(bShow, nTab);
             }
         }
 
